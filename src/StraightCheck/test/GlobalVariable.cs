@@ -14,7 +14,7 @@ namespace test
         public static int globalTrial = 1;
         public static int MAX_TRIALS = 30;
         public static String path = Environment.CurrentDirectory;
-        public static String myDirectory = path.Replace(@"\", @"\\") + @"\";
+        public static String myDirectory = path.Replace(@"\", @"\\") + System.IO.Path.DirectorySeparatorChar;
         public static int[] globalPics = {0, 1, 2};
     }
 }
