@@ -240,8 +240,9 @@ namespace test
             string containingString = myDirectory + "Participant_" + participant.ToString() + "." + trial.ToString();
             string path1 = containingString + ".bmp";
 
-            pictureBox1.DrawToBitmap(bmap1, new Rectangle(0, 0, bmap1.Width, bmap1.Height));
-            bmap1.Save(path1);
+            Bitmap bmap2 = new Bitmap(bmap1.Width, bmap1.Height); //the picture box paints bmap1, so it can't be drawn into
+            pictureBox1.DrawToBitmap(bmap2, new Rectangle(0, 0, bmap1.Width, bmap1.Height));
+            bmap2.Save(path1);
 
             imageComparison(pictureBox1_CanvasBackground(), path1, 3);
         }
