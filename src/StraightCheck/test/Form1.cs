@@ -24,6 +24,7 @@ namespace test
         LinkedList<int> pix = new LinkedList<int>(pics);
         bool invalidTrial = false;
         float accuracy = 0;
+        string canvasBackground; //image shown, which the trace is scored against
         Stopwatch stopwatch = new Stopwatch();
 
         bool canPaint = false;
@@ -39,7 +40,7 @@ namespace test
         public Form1()
         {
             InitializeComponent();
-            pictureBox1_CanvasBackground();
+            canvasBackground = pictureBox1_CanvasBackground();
 
             // Create a Bitmap to draw into
             bmap1 = new Bitmap(pictureBox1.Width, pictureBox1.Height);
@@ -244,7 +245,7 @@ namespace test
             pictureBox1.DrawToBitmap(bmap2, new Rectangle(0, 0, bmap1.Width, bmap1.Height));
             bmap2.Save(path1);
 
-            imageComparison(pictureBox1_CanvasBackground(), path1, 3);
+            imageComparison(canvasBackground, path1, 3);
         }
 
         private void imageComparison(string image1Path, string image2Path, byte threshold)
