@@ -114,8 +114,7 @@ namespace test
             {
                 using (Graphics graphics = Graphics.FromImage(bmap1))
                 {
-                    Color color = Color.Black;
-                    pen = new Pen(color, 4);
+                    pen = new Pen(Color.Black, 4);
                     graphics.DrawLine(pen, new Point(prevX1 ?? e.X, prevY1 ?? e.Y), new Point(e.X, e.Y));
                 }
 
@@ -208,8 +207,7 @@ namespace test
 
         private void createFile()
         {
-            string path = myDirectory + "Participant_" + participant;
-            string fileName = path + ".txt";
+            string fileName = myDirectory + "Participant_" + participant + ".txt";
 
             saveBitmap();
 
@@ -226,8 +224,7 @@ namespace test
 
         private void logTrialData()
         {
-            string path = myDirectory + "Participant_" + participant;
-            string fileName = path + ".txt";
+            string fileName = myDirectory + "Participant_" + participant + ".txt";
             using (StreamWriter sw = File.AppendText(fileName))
             {
                 sw.WriteLine(participant + "," + trial + "," + accuracy + "," + trialTime);
@@ -238,8 +235,7 @@ namespace test
         private void saveBitmap()
         {
 
-            string containingString = myDirectory + "Participant_" + participant.ToString() + "." + trial.ToString();
-            string path1 = containingString + ".bmp";
+            string path1 = myDirectory + "Participant_" + participant + "." + trial + ".bmp";
 
             Bitmap bmap2 = new Bitmap(bmap1.Width, bmap1.Height); //the picture box paints bmap1, so it can't be drawn into
             pictureBox1.DrawToBitmap(bmap2, new Rectangle(0, 0, bmap1.Width, bmap1.Height));
