@@ -142,7 +142,7 @@ namespace test
 
             pix.Remove(1);
             Console.WriteLine(pix.ElementAt(1));
-            int randomIndex = rnd.Next(3);
+            int randomIndex = rnd.Next(pathNames.Length);
 
             if (File.Exists(pathNames[randomIndex])) {
                 pictureBox1.BackgroundImage = Image.FromFile(pathNames[randomIndex]);
